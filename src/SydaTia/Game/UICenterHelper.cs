@@ -22,7 +22,7 @@ namespace SydaTia.Game
             // The first element is placed by its centre but this one by its left edge, so the pair
             // is centred only if this element's pivot sits at its left side. With an image 40
             // wide, text 100 wide and an offset of 10: total 150, start -75, image at -55, text at
-            // -35.
+            // -25.
             textPos.x = startX + imgWidth + offset;
             text.transform.localPosition = textPos;
         }
