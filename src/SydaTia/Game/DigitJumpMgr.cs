@@ -26,9 +26,8 @@ namespace SydaTia.Game
             m_Obj.Add (obj);
             // Parented to the top panel so the number draws above other interface.
             obj.transform.SetParent (TopUIPanelMgr.S.GetTopUIPanel ().transform);
-            AtkMonsterDigitJump hpImg = obj.GetComponent<AtkMonsterDigitJump> ();
             Vector3 pos = PosTools.S.GetUIPosBy3DPosInWorldCam (worldPos);
-            hpImg.SetJumpInfo((Vector2)pos, jumpSum);
+            obj.GetComponent<AtkMonsterDigitJump> ().SetJumpInfo (pos, jumpSum);
         }
 
         public void RecycleObj (GameObject obj)
