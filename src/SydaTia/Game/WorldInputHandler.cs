@@ -29,18 +29,16 @@ namespace SydaTia.Game
 
             Vector2 direction = gesture.swipeVector.normalized;
 
-            int screenWidth = Screen.width;
-
             // A zero deltaTime would divide by zero, so such frames and drags over UI are skipped.
             if (gesture.deltaTime > 0 &&
                 !gesture.IsOverUIElement())
             {
                 // Speed is drag length as a fraction of screen width per second, so it matches
                 // across screen sizes: 108 px on a 1080 px screen over 0.05 s gives 2.
-                float distance = Vector2.Distance(
-                    gesture.deltaPosition, Vector2.zero) / screenWidth / gesture.deltaTime;
+                float speed = Vector2.Distance(
+                    gesture.deltaPosition, Vector2.zero) / Screen.width / gesture.deltaTime;
 
-                WorldController.S.Rotate(direction.x, direction.y, distance);
+                WorldController.S.Rotate(direction.x, direction.y, speed);
             }
         }
 
