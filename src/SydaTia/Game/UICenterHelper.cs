@@ -35,13 +35,13 @@ namespace SydaTia.Game
             float totalWidth = textWidthOne + textWidthTwo + offset;
             float startX = -totalWidth / 2;
 
-            Vector3 imgPos = textOne.transform.localPosition;
-            imgPos.x = startX + textWidthOne / 2;
-            textOne.transform.localPosition = imgPos;
+            Vector3 textPosOne = textOne.transform.localPosition;
+            textPosOne.x = startX + textWidthOne / 2;
+            textOne.transform.localPosition = textPosOne;
 
-            Vector3 textPos = textTwo.transform.localPosition;
-            textPos.x = startX + textWidthOne + offset;
-            textTwo.transform.localPosition = textPos;
+            Vector3 textPosTwo = textTwo.transform.localPosition;
+            textPosTwo.x = startX + textWidthOne + offset;
+            textTwo.transform.localPosition = textPosTwo;
         }
     }
 }
